@@ -9,6 +9,9 @@ namespace Connections
     /// </summary>
     public class Settings : Form
     {
+        /// <summary> Идёт обновление таблицы свойств.</summary>
+        private bool Refreshing;
+
         /// <summary>
         /// Конструктор класса Settings для редактирования обхекта.
         /// </summary>
@@ -98,8 +101,12 @@ namespace Connections
         /// <param name="e"></param>
         private void props_SelectedObjectsChanged(object sender, EventArgs e)
         {
+            // Mono's Refresh sets SelectedObjects again and raises this event anew.
+            if (Refreshing) return;
+            Refreshing = true;
             props.Refresh();
             props.RefreshTabs(PropertyTabScope.Component);
+            Refreshing = false;
         }
 
         /// <summary>
@@ -109,8 +116,16 @@ namespace Connections
         /// <param name="e"></param>
         private void props_SelectedGridItemChanged(object sender, SelectedGridItemChangedEventArgs e)
         {
+            // Mono's Refresh sets SelectedObjects again, raises this event anew and selects the
+            // default property, so the chosen one is selected again.
+            if (Refreshing) return;
+            Refreshing = true;
             props.Refresh();
             props.RefreshTabs(PropertyTabScope.Component);
+            foreach (GridItem item in props.SelectedGridItem.Parent.GridItems)
+                if (item.Label == e.NewSelection.Label)
+                    item.Select();
+            Refreshing = false;
         }
 
         /// <summary>

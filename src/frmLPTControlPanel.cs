@@ -164,6 +164,9 @@ namespace Connections
 
             DisplayPowerTracker.OnDisplayOff += PowerManagement_OnShutdown;
             DisplayPowerTracker.OnDisplayOn += PowerManagement_OnWakeup;
+
+            powerFilter = new MessageFilter();
+            Application.AddMessageFilter(powerFilter);
         }
 
         /// <summary>

@@ -1,0 +1,31 @@
+using System.Reflection;
+
+namespace Connections
+{
+    /// <summary>
+    /// Сведения о программе для окна 'О программе'.
+    /// </summary>
+    public class SoftwareInfo
+    {
+        /// <summary> Сборка программы.</summary>
+        private readonly Assembly Program = Assembly.GetExecutingAssembly();
+
+        /// <summary> Название программы.</summary>
+        public string ProductName
+        {
+            get { return ((AssemblyProductAttribute) Program.GetCustomAttribute(typeof(AssemblyProductAttribute))).Product; }
+        }
+
+        /// <summary> Версия программы.</summary>
+        public string Version
+        {
+            get { return Program.GetName().Version.ToString(); }
+        }
+
+        /// <summary> Разработчик программы.</summary>
+        public string Company
+        {
+            get { return ((AssemblyCompanyAttribute) Program.GetCustomAttribute(typeof(AssemblyCompanyAttribute))).Company; }
+        }
+    }
+}
