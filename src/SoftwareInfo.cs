@@ -8,24 +8,24 @@ namespace Connections
     public class SoftwareInfo
     {
         /// <summary> Сборка программы.</summary>
-        private readonly Assembly Program = Assembly.GetExecutingAssembly();
+        private readonly Assembly ProgramAssembly = Assembly.GetExecutingAssembly();
 
         /// <summary> Название программы.</summary>
         public string ProductName
         {
-            get { return ((AssemblyProductAttribute) Program.GetCustomAttribute(typeof(AssemblyProductAttribute))).Product; }
+            get { return ((AssemblyProductAttribute) ProgramAssembly.GetCustomAttribute(typeof(AssemblyProductAttribute))).Product; }
         }
 
         /// <summary> Версия программы.</summary>
         public string Version
         {
-            get { return Program.GetName().Version.ToString(); }
+            get { return ProgramAssembly.GetName().Version.ToString(); }
         }
 
         /// <summary> Разработчик программы.</summary>
         public string Company
         {
-            get { return ((AssemblyCompanyAttribute) Program.GetCustomAttribute(typeof(AssemblyCompanyAttribute))).Company; }
+            get { return ((AssemblyCompanyAttribute) ProgramAssembly.GetCustomAttribute(typeof(AssemblyCompanyAttribute))).Company; }
         }
     }
 }
