@@ -51,9 +51,9 @@ namespace Connections
         public static void ShowModal(object Target)
         {
             if (Target == null) return;
-            var st = new Settings(Target, Target.ToString());
-            // Blocks until the window closes, so the caller sees the edits afterward.
-            st.ShowDialog();
+            using (var st = new Settings(Target, Target.ToString()))
+                // Blocks until the window closes, so the caller sees the edits afterward.
+                st.ShowDialog();
         }
 
 

@@ -45,14 +45,15 @@ namespace Connections
         }
 
         /// <summary>
-        /// При запросе закрытия окна окно скрывается.
+        /// При закрытии окна пользователем окно скрывается.
         /// </summary>
         /// <param name="sender">.</param>
         /// <param name="e">.</param>
         private void frmAbout_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the window hidden, so the main form's single instance can
-            // be shown again. It is released only by that form's Dispose call.
+            // A user's close is cancelled and the window hidden, so the main form's single
+            // instance can be shown again. Application exit and system shutdown close it.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }

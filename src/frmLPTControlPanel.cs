@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -348,9 +349,12 @@ namespace Connections
                 CheckFileExists = true
             };
             if (ofd.ShowDialog() != DialogResult.OK) return;
+            // LoadIcons заново нумерует картинки из файлов, поэтому картинки ярлыков запоминаются
+            // по именам.
+            var keys = Storage.ConvertAll(device => DeviceIcons.Images.Keys.Cast<string>().ElementAtOrDefault(device.ImageIndex));
             foreach (var file in ofd.FileNames)
             {
-                string filename = Application.StartupPath + "\\" + Path.GetFileName(file);
+                string filename = Path.Combine(Application.StartupPath, Path.GetFileName(file));
                 if (File.Exists(filename))
                 {
                     // The file is skipped if the user declines, or if the chosen file already is
@@ -371,6 +375,9 @@ namespace Connections
             }
 
             LoadIcons();
+            for (int i = 0; i < Storage.Count; i++)
+                if (keys[i] != null)
+                    Storage[i].ImageIndex = DeviceIcons.Images.Keys.IndexOf(keys[i]);
             // The picture is assigned only when exactly one shortcut is selected; IndexOf gives -1
             // if LoadIcons did not pick up the copied file.
             if (Shortcuts.SelectedItems.Count == 1 && ofd.FileNames.Length == 1)

@@ -42,6 +42,9 @@ namespace Connections.Tests
             about.Close();
             Assert.IsFalse(about.Visible);
             Assert.IsFalse(about.IsDisposed);
+            var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+            Call(about, "OnFormClosing", exit);
+            Assert.IsFalse(exit.Cancel);
         }
 
         [Test]
@@ -125,20 +128,67 @@ namespace Connections.Tests
             Assert.IsTrue(restored.TopMost);
         }
 
-        [Test]
-        public void PictureInCurrentDirectoryIsInIconList()
+        /// <summary>
+        /// Выбрать файл в окне открытия файла и согласиться с вопросом после него, как это делает
+        /// пользователь, пока таймер не освобождён.
+        /// </summary>
+        private static Timer ChooseFile(string file)
         {
-            string file = Path.Combine(Directory.GetCurrentDirectory(), "test-picture.png");
+            // Окно Mono делает эскизы картинок в своём потоке, и нажатие до их конца зависает:
+            // каждое окно отвечается через полсекунды.
+            int ticks = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null || ++ticks < 5) return;
+                ticks = 0;
+                foreach (var name in dialog.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                    name.Text = file;
+                ((Button) dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Test]
+        public void PicturesBesideProgramAreInIconListAndStayWithShortcuts()
+        {
+            // Картинки ищутся в текущем каталоге, а выбранная копируется в каталог программы.
+            string folder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Application.StartupPath);
+            string chosen = Path.Combine(Path.GetTempPath(), "test-chosen.png");
             using (var picture = new Bitmap(32, 32))
-                picture.Save(file, ImageFormat.Png);
+            {
+                picture.Save("test-picture.bmp", ImageFormat.Bmp);
+                picture.Save(chosen, ImageFormat.Png);
+            }
             try
             {
-                var icons = Field<ImageList>(StartForm(), "DeviceIcons");
-                Assert.AreEqual(17, icons.Images.IndexOfKey("test-picture.png"));
+                var form = StartForm();
+                var icons = Field<ImageList>(form, "DeviceIcons");
+                Assert.AreEqual(17, icons.Images.IndexOfKey("test-picture.bmp"));
+                var kept = AddShortcut(form);
+                kept.ImageIndex = 17;
+                var given = AddShortcut(form);
+                Shortcuts(form).Items[1].Selected = true;
+                // Картинки png загружаются раньше bmp: выбранная встаёт на место прежней.
+                using (ChooseFile(chosen))
+                    Call(form, "addCustomPictureClick", null, EventArgs.Empty);
+                Assert.AreEqual(icons.Images.IndexOfKey("test-chosen.png"), given.ImageIndex);
+                Assert.AreEqual(icons.Images.IndexOfKey("test-picture.bmp"), kept.ImageIndex);
+
+                long length = new FileInfo("test-picture.bmp").Length;
+                using (ChooseFile(Path.GetFullPath("test-picture.bmp")))
+                    Call(form, "addCustomPictureClick", null, EventArgs.Empty);
+                Assert.AreEqual(length, new FileInfo("test-picture.bmp").Length);
+                Assert.AreEqual(icons.Images.IndexOfKey("test-picture.bmp"), given.ImageIndex);
             }
             finally
             {
-                File.Delete(file);
+                foreach (var file in new[] { "test-picture.bmp", "test-chosen.png", chosen })
+                    File.Delete(file);
+                Directory.SetCurrentDirectory(folder);
             }
         }
     }
