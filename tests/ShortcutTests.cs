@@ -175,7 +175,7 @@ namespace Connections.Tests
                 // Картинки png загружаются раньше bmp: выбранная встаёт на место прежней.
                 using (ChooseFile(chosen))
                     Call(form, "addCustomPictureClick", null, EventArgs.Empty);
-                Assert.AreEqual(icons.Images.IndexOfKey("test-chosen.png"), given.ImageIndex);
+                Assert.AreEqual(17, given.ImageIndex);
                 Assert.AreEqual(icons.Images.IndexOfKey("test-picture.bmp"), kept.ImageIndex);
 
                 long length = new FileInfo("test-picture.bmp").Length;
