@@ -98,7 +98,7 @@ namespace Connections
         }
 
         /// <summary>
-        ///  Замещение WndProc. (4)
+        ///  Замещение WndProc.
         /// </summary>
         /// <param name="m">.</param>
         protected override void WndProc(ref Message m)
@@ -132,7 +132,7 @@ namespace Connections
         }
 
         /// <summary>
-        /// Редактирование записей. (9)
+        /// Редактирование записей.
         /// </summary>
         /// <param name="sender">.</param>
         /// <param name="e">.</param>
