@@ -16,7 +16,7 @@ namespace Connections
     /// </summary>
     public class frmLPTControlPanel : Form
     {
-        /// <summary> Constant passing to the OS system message WM_HITTEST. </summary>
+        /// <summary> Constant passing to the OS system message WM_NCHITTEST. </summary>
         private const int WM_NCHITTEST = 0x84;
 
         /// <summary> Constant passing when GUI element = the form's text panel. </summary>
