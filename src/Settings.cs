@@ -72,7 +72,7 @@ namespace Connections
         /// </summary>
         /// <param name="s">.</param>
         /// <param name="e">.</param>
-        private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
+        private void props_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
             // Redraws all rows so values that depend on the changed property show their new state.
             props.Refresh();
@@ -189,7 +189,7 @@ namespace Connections
             this.props.Size = new System.Drawing.Size(376, 312);
             this.props.TabIndex = 11;
             this.props.ToolbarVisible = false;
-            this.props.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.propertyGrid1_PropertyValueChanged);
+            this.props.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.props_PropertyValueChanged);
             this.props.SelectedGridItemChanged += new System.Windows.Forms.SelectedGridItemChangedEventHandler(this.props_SelectedGridItemChanged);
             this.props.SelectedObjectsChanged += new System.EventHandler(this.props_SelectedObjectsChanged);
             this.props.RegionChanged += new System.EventHandler(this.props_RegionChanged);
